@@ -1,0 +1,76 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Enemy with health that drops from Playergun particles and player missiles, leaving a random
+/// effect and a wreck prefab when destroyed.
+/// </summary>
+public class Decat_ename : MonoBehaviour
+{
+
+    public GameObject des;
+    Rigidbody rb;
+    public GameObject[] gif;
+    [SerializeField] private float helathy = 10;
+    [SerializeField] float ParticleCollision = 2;
+    [SerializeField] float TriggerEnter = 5;
+    public Image im_helth;
+    // Start is called before the first frame update
+    void Start()
+    {
+
+
+    }
+
+
+
+    void OnParticleCollision(GameObject other)
+    {
+
+        if (other.gameObject.tag == "Playergun")
+        {
+            heltht(ParticleCollision);
+        }
+        
+    }
+    private void OnTriggerEnter(Collider other)
+    {
+        if (other.gameObject.tag == "missie_player")
+        {
+            // Uses a fixed 5 rather than the TriggerEnter field.
+            heltht(5);
+        }
+
+        
+    }
+    void heltht(float damg)
+    {
+        helathy = helathy - damg;
+        // Several hits in one frame may each reach zero and call destroyobject again before the
+        // object is removed.
+        if (helathy <= 0)
+        {
+
+            destroyobject();
+
+
+        }
+    }
+
+    private void destroyobject()
+    {
+        int gifoop = Random.Range(0, gif.Length);
+        Instantiate(gif[gifoop], transform.position, Quaternion.Euler(0, 0, 90));
+        Instantiate(des, transform.position, Quaternion.identity);
+        Destroy(gameObject);
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        // Bar assumes a full health of 10; a larger helathy set in the Inspector overfills it.
+        im_helth.fillAmount = helathy / 10;
+        
+    }
+}
