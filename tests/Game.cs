@@ -11,10 +11,11 @@ using Xunit;
 /// </summary>
 static class Game
 {
-    // Scene -1 is an empty one, for scripts that no scene of the build holds.
-    public static void Start(int scene)
+    // Scene -1 is an empty one, for scripts that no scene of the build holds; savedLevel 0 saves none.
+    public static void Start(int scene, int savedLevel = 0)
     {
         PlayerPrefs.DeleteAll();
+        if (savedLevel > 0) PlayerPrefs.SetInt("level", savedLevel);
         Time.timeScale = 1;
         Cam_recast_enamy.number_of_rocket = 8;
         Next_gun.canfire = true;

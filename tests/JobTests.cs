@@ -321,10 +321,7 @@ public class JobTests
     [Fact]
     public void LevelSelect()
     {
-        Game.Start(0);
-        PlayerPrefs.SetInt("level", 2);
-        Engine.Load(0);
-        Game.Frames(1);
+        Game.Start(0, 2);
         Assert.True(Game.Get<Button>("Level2").interactable);
         Assert.False(Game.Get<Button>("Level3").interactable);
         Assert.Equal("lock", Game.Get<Image>("Level4").sprite.name);
