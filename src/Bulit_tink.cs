@@ -12,9 +12,8 @@ public class Bulit_tink : MonoBehaviour
         player = GameObject.FindGameObjectWithTag("Player");
         get_player_damg = player.GetComponent<Contral_of_plan>();
         poss = player.transform.position;
-        // Looks along the player's world position taken as a direction from the origin, not along
-        // the line from this bullet to the player.
-        transform.rotation = Quaternion.LookRotation(poss);
+        // Faces along the line from this bullet to the player.
+        transform.rotation = Quaternion.LookRotation(poss - transform.position);
         // Removed after 30 seconds even if it hits nothing.
         Destroy(gameObject, 30);
     }

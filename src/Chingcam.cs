@@ -74,7 +74,8 @@ public class Chingcam : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-
+        // Nothing to switch once the player has been destroyed.
+        if (player == null) return;
 
         // GetButtonDown is true only on the press frame, so one press flips act once.
         ching = CrossPlatformInputManager.GetButtonDown("ching");
@@ -126,6 +127,7 @@ public class Chingcam : MonoBehaviour
         OnApplicationPause(true);
         if (rewardBasedVideo.IsLoaded())
         {
+            rewardBasedVideo.OnAdRewarded -= HandleRewardBasedVideoRewarded;
             rewardBasedVideo.OnAdRewarded += HandleRewardBasedVideoRewarded;
             rewardBasedVideo.Show();
         }
@@ -176,5 +178,12 @@ public class Chingcam : MonoBehaviour
         {
             SceneManager.LoadScene(thisscen);
         }
+    }
+
+    // The ad object outlives the scene, so its handlers go with this component.
+    void OnDestroy()
+    {
+        rewardBasedVideo.OnAdRewarded -= HandleRewardBasedVideoRewarded;
+        rewardBasedVideo.OnAdClosed -= HandleRewardBasedVideoClosed;
     }
 }

@@ -122,9 +122,9 @@ public class Contral_of_plan : MonoBehaviour
         {
             if (distance.y > 0)
             {
-                // The check comes before the step, so speed can go past the limits; starting from
-                // 5 with maxspeed 20, it goes 10, 15, 20, and from 5 down with minspeed 1 it
-                // reaches 0.
+                // The check comes before the step up, so speed can go past maxspeed from a speed
+                // off the steps of 5; from 5 with maxspeed 20 it goes 10, 15, 20. A step down
+                // that would go below minspeed is not taken, so from 5 it stays at 5.
                 if (speed < maxspeed)
                 {
                     speed = speed + 5;
@@ -132,7 +132,7 @@ public class Contral_of_plan : MonoBehaviour
             }
             else if (distance.y < 0)
             {
-                if (speed > minspeed)
+                if (speed - 5 >= minspeed)
                 {
                     speed = speed - 5;
                 }

@@ -15,7 +15,7 @@ public class De : MonoBehaviour
 	void Update()
 	{
 		//draw the lines
-		Debug.DrawRay(target.position, transform.position, Color.red, 1f);
+		Debug.DrawRay(target.position, transform.position - target.position, Color.red, 1f);
 		// Debug-only ray, 100 units along forward, visible in the Scene view.
 		Debug.DrawRay(transform.position, transform.forward * 100, Color.red);
 	}

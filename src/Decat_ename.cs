@@ -46,9 +46,9 @@ public class Decat_ename : MonoBehaviour
     void heltht(float damg)
     {
         helathy = helathy - damg;
-        // Several hits in one frame may each reach zero and call destroyobject again before the
-        // object is removed.
-        if (helathy <= 0)
+        // Only the hit that takes health to zero destroys it; later hits in the same frame, before
+        // the object is removed, do not.
+        if (helathy <= 0 && helathy + damg > 0)
         {
 
             destroyobject();

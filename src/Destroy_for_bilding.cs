@@ -19,7 +19,7 @@ public class Destroy_for_bilding : MonoBehaviour
          // Every particle collision counts, whatever its source; after power hits (10 by default)
          // the building is replaced by des.
          power = power - 1;
-        if (power <= 0)
+        if (power == 0)
         {
             Instantiate(des, transform.position, Quaternion.identity);
             Destroy(gameObject);

@@ -19,9 +19,9 @@ public class Fire_for_atack_helycopter : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        if (startfire)
+        // The player is looked up only in Start; once it is destroyed the gun does nothing.
+        if (startfire && target != null)
         {
-            // The player is looked up only in Start, so if it is destroyed this throws.
             transform.LookAt(target.transform.position);
             p.Play(true);
         }

@@ -18,9 +18,12 @@ public class For_tink : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // No null check: once the player is destroyed this throws each frame. The gun plays all
-        // the time, with no range check.
-        transform.LookAt(target.transform.position);
-        p.Play(true);
+        // Once the player is destroyed the tank stops. Until then the gun plays all the time, with
+        // no range check.
+        if (target != null)
+        {
+            transform.LookAt(target.transform.position);
+            p.Play(true);
+        }
     }
 }

@@ -68,9 +68,8 @@ public class Getallenmy : MonoBehaviour
 
         if (enamy.Length == 0)
         {
-            // Both passes call youwin, so the ads are asked to show twice; only on the second does
-            // the next build index load.
-            for (int  i= 0; i < 2; i++)
+            // A single pass: youwin runs once, then the next build index loads.
+            for (int  i= 1; i < 2; i++)
             {
                 youwin();
                 if (i ==1)
@@ -121,8 +120,8 @@ public class Getallenmy : MonoBehaviour
         
         if (this.rewardBasedVideo.IsLoaded())
         {
-            // Adds the handler again on every show, on top of the one from Start, so a single
-            // reward prints several times.
+            // Taken off before it is added again, so the handler from Start is not doubled.
+            this.rewardBasedVideo.OnAdRewarded -= this.HandleRewardBasedVideoRewarded;
             this.rewardBasedVideo.OnAdRewarded += this.HandleRewardBasedVideoRewarded;
             this.rewardBasedVideo.Show();
         }
@@ -141,4 +140,12 @@ public class Getallenmy : MonoBehaviour
         this.RequestRewardBasedVideo();
     }
 
+    // Each scene makes its own ads; the shared video ad keeps no handler of a destroyed scene.
+    void OnDestroy()
+    {
+        this.bannerView.Destroy();
+        this.interstitial.Destroy();
+        this.rewardBasedVideo.OnAdClosed -= this.HandleRewardBasedVideoClosed;
+        this.rewardBasedVideo.OnAdRewarded -= this.HandleRewardBasedVideoRewarded;
+    }
 }

@@ -29,6 +29,7 @@ public class Minimap_Radar_System : MonoBehaviour
 
     void Update()
     {
+        if (playerPos == null) return;
         Vector3 heading = playerPos.forward;
         heading.y = 0;
         heading = heading.normalized;

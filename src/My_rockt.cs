@@ -27,10 +27,10 @@ public class My_rockt : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        if (have_target)
+        // A target destroyed first (by another rocket) leaves this one flying straight on.
+        if (have_target && target != null)
         {
-            // Steps 0.5 units per frame with no deltaTime; it throws if the target is destroyed
-            // first.
+            // Steps 0.5 units per frame with no deltaTime.
             transform.position = Vector3.MoveTowards(transform.position, target.transform.position, .5f);
         }
         else

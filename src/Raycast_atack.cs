@@ -15,8 +15,6 @@ public class Raycast_atack : MonoBehaviour
     void Start()
     {
         myImageComponent = g.GetComponent<Image>();
-        // Direction taken once in Start; rotating later does not move the ray, unlike the debug
-        // line drawn along the live forward.
         fwd = transform.TransformDirection(Vector3.forward);
       
         myImageComponent.sprite = spri[0];
@@ -32,15 +30,20 @@ public class Raycast_atack : MonoBehaviour
     }
     void FixedUpdate()
     {
-       
+        // Taken again each step, so the ray turns with the object.
+        fwd = transform.TransformDirection(Vector3.forward);
         Debug.DrawRay(transform.position, transform.forward * 100, Color.red);
         if (Physics.Raycast(transform.position, fwd, out hit, 100))
         {
-            // If a non-enemy is hit, the sprite is left as it was, so the enemy icon can stay on.
+            // A hit on anything but an enemy shows spri[0] again.
             if (hit.transform.tag == "enamy")
             {
                 myImageComponent.sprite = spri[1];
                 print("There is something in front of the object!" + hit.distance);
+            }
+            else
+            {
+                myImageComponent.sprite = spri[0];
             }
         }
         else

@@ -40,12 +40,14 @@ public class Recast : MonoBehaviour
         if (Physics.Raycast(rayorigin, out hit, Mathf.Infinity))  
             
         {
-            // An enemy hit shows spri[0], and a hit on anything else keeps the current sprite. No
-            // hit shows spri[1], so spri needs two entries.
+            // An enemy hit shows spri[0]; a hit on anything else, or no hit, shows spri[1], so
+            // spri needs two entries.
             if(hit.transform.tag=="enamy")
            
             { myImageComponent.sprite = spri[0];
                 print("There is something in front of the object!" + hit.transform.name) ;  }
+            else
+            { myImageComponent.sprite = spri[1]; }
         }
         else
         {

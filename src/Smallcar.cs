@@ -18,6 +18,8 @@ public class Smallcar : MonoBehaviour
 	// Update is called once per frame
 	void Update()
 	{
+		// The player is looked up only in Start; once it is destroyed the car stops.
+		if (player == null) return;
 		distance = Vector3.Distance (transform.position, player.transform.position);
 		// Fires only inside minedistance; leaving range stops emission and clears live particles.
 		if (Vector3.Distance (transform.position, player.transform.position) < minedistance)

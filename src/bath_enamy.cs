@@ -34,6 +34,8 @@ using UnityEngine;
         // Update is called once per frame
         void Update()
         {
+            // The player is looked up only in Start; once it is destroyed the enemy stops.
+            if (player == null) return;
 
             // Wraps back to waypoint 0 after the last one; bath must hold at least one waypoint.
             if (carantbath >= bath.Length)
@@ -65,19 +67,18 @@ using UnityEngine;
 
         public void move_to_atack()
         {
-            // Distances compare only x and y, because the positions are converted to Vector2.
-            if (Vector2.Distance(transform.position, player.transform.position) > stoppingdistance)
+            if (Vector3.Distance(transform.position, player.transform.position) > stoppingdistance)
             {
-                transform.position = Vector2.MoveTowards(transform.position, player.transform.position, speed * Time.deltaTime);
+                transform.position = Vector3.MoveTowards(transform.position, player.transform.position, speed * Time.deltaTime);
             }
-            else if (Vector2.Distance(transform.position, player.transform.position) < stoppingdistance && Vector2.Distance(transform.position, player.transform.position) > retreatdistance)
+            else if (Vector3.Distance(transform.position, player.transform.position) < stoppingdistance && Vector3.Distance(transform.position, player.transform.position) > retreatdistance)
             {
                 transform.position = transform.position;
             }
-            else if (Vector2.Distance(transform.position, player.transform.position) < retreatdistance)
+            else if (Vector3.Distance(transform.position, player.transform.position) < retreatdistance)
             {
                 // A negative max step makes MoveTowards move away from the player.
-                transform.position = Vector2.MoveTowards(transform.position, player.transform.position, -speed * Time.deltaTime);
+                transform.position = Vector3.MoveTowards(transform.position, player.transform.position, -speed * Time.deltaTime);
             }
 
 

@@ -23,6 +23,7 @@ static class Game
         CrossPlatformInputManager.SetAxis("Horizontal", 0);
         CrossPlatformInputManager.SetAxis("Vertical", 0);
         foreach (string button in new[] { "Jump", "Rock", "ching" }) CrossPlatformInputManager.SetButtonUp(button);
+        Engine.errors.Clear();
         Scenes.Register();
         if (scene < 0) Engine.SceneLoader = index => { };
         Engine.Load(scene < 0 ? 0 : scene);

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Text.RegularExpressions;
 using GoogleMobileAds.Api;
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -167,6 +168,23 @@ public class JobTests
         Assert.True(tank == null);
         Assert.Null(Game.Find("Rocket(Clone)"));
         Assert.Equal("crosshair", Game.Get<Image>("Crosshair").sprite.name);
+
+        // Two rockets at one enemy: the first removes it, the second flies straight on.
+        GameObject enemy = Game.Make("Enemy", new Vector3(0, 10, 40), "enamy", 2);
+        Game.Frames(1);
+        for (int i = 0; i < 2; i++)
+        {
+            Scenes.Press("Rock");
+            Game.Frames(1);
+            Scenes.Release("Rock");
+            Game.Frames(1);
+        }
+        Game.Run(4);
+        Assert.True(enemy == null);
+        GameObject second = Game.Find("Rocket(Clone)");
+        Vector3 before = second.transform.position;
+        Game.Frames(1);
+        Assert.NotEqual(before, second.transform.position);
     }
 
     [Fact]
@@ -203,6 +221,14 @@ public class JobTests
         Game.Frames(1);
         Assert.False(Game.Get<ParticleSystem>("Tower").isPlaying);
         Assert.Equal(94, plane.heth_of_player);
+
+        // Once the plane is destroyed, as the wall does it, the tank and the helicopter's gun stop.
+        plane.transform.position = Game.Find("Helicopter").transform.position + new Vector3(0, 0, 8);
+        Game.Frames(1);
+        Assert.True(Game.Get<Fire_for_atack_helycopter>("HeliGun").startfire);
+        Object.Destroy(plane.gameObject);
+        Game.Frames(2);
+        Assert.Empty(Engine.errors);
     }
 
     [Fact]
@@ -307,7 +333,13 @@ public class JobTests
     {
         Game.Start(1);
         foreach (GameObject enemy in GameObject.FindGameObjectsWithTag("enamy")) Object.Destroy(enemy);
+        TextWriter console = System.Console.Error;
+        StringWriter log = new StringWriter();
+        System.Console.SetError(log);
         Game.Frames(2);
+        System.Console.SetError(console);
+        // The rewarded video is shown once, and its reward counted once.
+        Assert.Single(Regex.Matches(log.ToString(), "User rewarded with"));
         Assert.Equal(2, SceneManager.GetActiveScene().buildIndex);
         Assert.Equal(2, PlayerPrefs.GetInt("level", 1));
         Assert.True(RewardBasedVideoAd.Instance.IsLoaded());
@@ -404,6 +436,10 @@ public class JobTests
         Game.Frames(1);
         Assert.Same(none, ahead.g.GetComponent<Image>().sprite);
         Assert.Same(none, centre.g.GetComponent<Image>().sprite);
+        // The object's ray turns with it.
+        ahead.transform.LookAt(target.transform.position);
+        Game.Frames(1);
+        Assert.Same(enemy, ahead.g.GetComponent<Image>().sprite);
     }
 
     [Fact]

@@ -70,8 +70,16 @@ public class RuleTests
         Game.Frames(1);
         Assert.True(plane == null);
         Assert.Equal(1, SceneManager.GetActiveScene().buildIndex);
+        RewardBasedVideoAd.noFill = false;
         Game.Frames(1);
         Assert.Equal(100, Game.Plane.heth_of_player);
+        Assert.Equal(1, Time.timeScale);
+
+        // The level loaded again gets a video, and the next death's video brings the plane back.
+        plane = Game.Plane;
+        plane.helth(-100);
+        Game.Frames(1);
+        Assert.True(plane.gameObject.activeSelf);
         Assert.Equal(1, Time.timeScale);
     }
 
@@ -229,6 +237,11 @@ public class RuleTests
         Assert.NotNull(Game.Find("Homing"));
         Game.Run(1.1f);
         Assert.Null(Game.Find("Homing"));
+
+        // Once the plane is destroyed they all stop.
+        Object.Destroy(plane.gameObject);
+        Game.Frames(2);
+        Assert.Empty(Engine.errors);
     }
 
     [Fact]
@@ -254,5 +267,12 @@ public class RuleTests
         enemy.transform.position = new Vector3(2, 0, 0);
         Game.Frames(1);
         Game.Near(new Vector3(2.2f, 0, 0), enemy.transform.position);
+        // Depth counts too: 8 away along z, it closes in along z.
+        enemy.transform.position = new Vector3(0, 0, 8);
+        Game.Frames(1);
+        Game.Near(new Vector3(0, 0, 7.8f), enemy.transform.position);
+        Object.Destroy(plane.gameObject);
+        Game.Frames(2);
+        Assert.Empty(Engine.errors);
     }
 }

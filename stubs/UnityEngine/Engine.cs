@@ -13,7 +13,8 @@ namespace UnityEngine
         internal static readonly List<GameObject> objects = new List<GameObject>();
         static readonly Dictionary<(Type, string), MethodInfo> messages = new Dictionary<(Type, string), MethodInfo>();
         static HashSet<(Collider, Collider)> overlaps = new HashSet<(Collider, Collider)>();
-        static readonly HashSet<string> reported = new HashSet<string>();
+        // Host: the script errors logged so far.
+        public static readonly HashSet<string> errors = new HashSet<string>();
         internal static int activeScene;
         internal static int? pendingScene;
 
@@ -47,7 +48,7 @@ namespace UnityEngine
 
         internal static void Report(string error)
         {
-            if (reported.Add(error)) Console.Error.WriteLine(error);
+            if (errors.Add(error)) Console.Error.WriteLine(error);
         }
 
         // Clears the scene and makes up the one of buildIndex now.

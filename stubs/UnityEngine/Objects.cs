@@ -14,6 +14,9 @@ namespace UnityEngine
 
         internal virtual bool Dead => false;
 
+        // As in Unity, a script that reaches into a destroyed object gets this.
+        internal MissingReferenceException Missing() => new MissingReferenceException("The " + GetType().Name + " has been destroyed but you are still trying to access it.");
+
         // A destroyed object compares equal to null, as in Unity.
         public static bool operator ==(Object a, Object b)
         {
@@ -56,21 +59,22 @@ namespace UnityEngine
         internal float destroyAt = float.PositiveInfinity;
         public string tag = "Untagged";
         public bool activeSelf { get; private set; } = true;
-        public Transform transform { get; }
+        readonly Transform self;
+        public Transform transform => Dead ? throw Missing() : self;
         public GameObject gameObject => this;
 
         public GameObject(string name)
         {
             this.name = name;
-            transform = AddComponent<Transform>();
+            self = AddComponent<Transform>();
             Engine.objects.Add(this);
         }
 
-        internal override bool Dead => destroyed || (transform.parent != null && transform.parent.gameObject.Dead);
-        internal bool Due => destroyed || destroyAt <= Time.time || (transform.parent != null && transform.parent.gameObject.Due);
-        public bool activeInHierarchy => activeSelf && !Dead && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
+        internal override bool Dead => destroyed || (self.parent != null && self.parent.gameObject.Dead);
+        internal bool Due => destroyed || destroyAt <= Time.time || (self.parent != null && self.parent.gameObject.Due);
+        public bool activeInHierarchy => activeSelf && !Dead && (self.parent == null || self.parent.gameObject.activeInHierarchy);
 
-        public void SetActive(bool value) => activeSelf = value;
+        public void SetActive(bool value) => activeSelf = Dead ? throw Missing() : value;
 
         public T GetComponent<T>() where T : class
         {
@@ -126,6 +130,11 @@ namespace UnityEngine
         }
 
         public static void print(object message) => Debug.Log(message);
+    }
+
+    public class MissingReferenceException : Exception
+    {
+        public MissingReferenceException(string message) : base(message) { }
     }
 
     public enum Space { World, Self }

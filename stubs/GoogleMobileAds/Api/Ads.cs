@@ -29,6 +29,7 @@ namespace GoogleMobileAds.Api
         public BannerView(string adUnitId, AdSize adSize, AdPosition position) { }
         public void LoadAd(AdRequest request) { }
         public void Show() { }
+        public void Destroy() { }
     }
 
     public class InterstitialAd
@@ -38,6 +39,7 @@ namespace GoogleMobileAds.Api
         public void LoadAd(AdRequest request) => loaded = true;
         public bool IsLoaded() => loaded;
         public void Show() => loaded = false;
+        public void Destroy() => loaded = false;
     }
 
     public class RewardBasedVideoAd
