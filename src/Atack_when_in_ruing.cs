@@ -14,7 +14,7 @@ public class Atack_when_in_ruing : MonoBehaviour
     public float starttimeshot;
     public float destans;
     GameObject player;
-    WaypointProgressTracker bath_Enamy;
+    WaypointProgressTracker tracker;
     public float mindestans = 10;
     public GameObject the_gun_for_helycupter;
     Fire_for_atack_helycopter fire_for_atack;
@@ -24,8 +24,8 @@ public class Atack_when_in_ruing : MonoBehaviour
     void Start()
     {
         fire_for_atack = the_gun_for_helycupter.GetComponent<Fire_for_atack_helycopter>();
-        bath_Enamy = GetComponent<WaypointProgressTracker>();
-        bath_Enamy.enabled = true;
+        tracker = GetComponent<WaypointProgressTracker>();
+        tracker.enabled = true;
         timebshots = starttimeshot;
 
         player = GameObject.FindGameObjectWithTag("Player").gameObject;
@@ -45,7 +45,7 @@ public class Atack_when_in_ruing : MonoBehaviour
             // thing moving the transform.
             if (destans > mindestans)
             {
-                bath_Enamy.enabled = true;
+                tracker.enabled = true;
                 fire_for_atack.startfire = false;
             }
 
@@ -53,7 +53,7 @@ public class Atack_when_in_ruing : MonoBehaviour
             {
                 transform.LookAt(player.transform.position);
                 move_to_atack();
-                bath_Enamy.enabled = false;
+                tracker.enabled = false;
             }
 
 

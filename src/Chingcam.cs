@@ -7,7 +7,7 @@ using UnityEngine.SceneManagement;
 /// through a rewarded video ad.
 /// </summary>
 public class Chingcam : MonoBehaviour
-{ private Testm t;
+{ private Testm chasecam;
 
     public GameObject g1;
     public GameObject g2;
@@ -42,7 +42,7 @@ public class Chingcam : MonoBehaviour
         // The object tagged Player must exist and carry both Contral_of_plan and Testm.
         player = GameObject.FindGameObjectWithTag("Player");
         backpl = player.GetComponent<Contral_of_plan>();
-        t = player.GetComponent<Testm>();
+        chasecam = player.GetComponent<Testm>();
         if (act)
         {
             g1.SetActive(false);
@@ -95,13 +95,13 @@ public class Chingcam : MonoBehaviour
         // playergetback sets it false.
         if (!act)
         {
-            t.enabled = false;
+            chasecam.enabled = false;
             g1.SetActive(true);
             g2.SetActive(false);
         }
         else
         {
-            t.enabled = true;
+            chasecam.enabled = true;
             g1.SetActive(false);
             g2.SetActive(true);
         }

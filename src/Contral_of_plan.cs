@@ -22,7 +22,7 @@ public class Contral_of_plan : MonoBehaviour
     float swipetime;
     float starttime;
     float endtime;
-    Touch touuch;
+    Touch touch;
     Vector3 startpos;
     Vector3 endpos;
     [SerializeField] float maxspeed = 20f;
@@ -89,17 +89,17 @@ public class Contral_of_plan : MonoBehaviour
         transform.Rotate(-CrossPlatformInputManager.GetAxis("Vertical") * 2, CrossPlatformInputManager.GetAxis("Horizontal") * 2, 0);
         if (Input.touchCount > 0)
         {
-            touuch = Input.GetTouch(0);
+            touch = Input.GetTouch(0);
 
-            if (touuch.phase == TouchPhase.Began)
+            if (touch.phase == TouchPhase.Began)
             {
                 starttime = Time.time;
-                startpos = touuch.position;
+                startpos = touch.position;
             }
-            else if (touuch.phase == TouchPhase.Ended)
+            else if (touch.phase == TouchPhase.Ended)
             {
                 endtime = Time.time;
-                endpos = touuch.position;
+                endpos = touch.position;
                 swipeDistance = (endpos - startpos).magnitude;
                 swipetime = endtime - starttime;
 

@@ -59,8 +59,8 @@ public class Decat_ename : MonoBehaviour
 
     private void destroyobject()
     {
-        int gifoop = Random.Range(0, gif.Length);
-        Instantiate(gif[gifoop], transform.position, Quaternion.Euler(0, 0, 90));
+        int gifindex = Random.Range(0, gif.Length);
+        Instantiate(gif[gifindex], transform.position, Quaternion.Euler(0, 0, 90));
         Instantiate(des, transform.position, Quaternion.identity);
         Destroy(gameObject);
 

@@ -11,8 +11,8 @@ public class Destroy_from_brtacalsystem : MonoBehaviour
         // object is removed.
         if (other.gameObject.tag == "Playergun")
         {
-            int gifoop = Random.Range(0, gif.Length);
-            Instantiate(gif[gifoop], transform.position, Quaternion.Euler(0, 0, 90));
+            int gifindex = Random.Range(0, gif.Length);
+            Instantiate(gif[gifindex], transform.position, Quaternion.Euler(0, 0, 90));
             Instantiate(des, transform.position, Quaternion.identity);
             Destroy(gameObject);
 

@@ -9,18 +9,18 @@ public class Getallenmy : MonoBehaviour
     int level;
     BannerView bannerView;
     private InterstitialAd interstitial;
-    int leevel;
+    int savedlevel;
     private RewardBasedVideoAd rewardBasedVideo;
     int thisscen;
     // Start is called before the first frame update
     void Start()
     {
         thisscen = SceneManager.GetActiveScene().buildIndex;
-        leevel = PlayerPrefs.GetInt("level", 1);
+        savedlevel = PlayerPrefs.GetInt("level", 1);
         this.RequestBanner();
         string appId = "YOUR_ADMOB_APP_ID";
-        string currentScreet = "YOUR_INTERSTITIAL_AD_UNIT_ID";
-        this.interstitial = new InterstitialAd(currentScreet);
+        string interstitialId = "YOUR_INTERSTITIAL_AD_UNIT_ID";
+        this.interstitial = new InterstitialAd(interstitialId);
         MobileAds.Initialize(appId);
         AdRequest request = new AdRequest.Builder().Build();
         this.interstitial.LoadAd(request);
@@ -91,18 +91,18 @@ public class Getallenmy : MonoBehaviour
         this.showviduo();
         // Unlocks the level after the one just beaten, using the build index as the level number,
         // and never lowers progress already saved.
-        if (level == 1 && leevel <2)
+        if (level == 1 && savedlevel <2)
         {
             PlayerPrefs.SetInt("level", 2);
 
         }
-        if (level == 2 && leevel < 3)
+        if (level == 2 && savedlevel < 3)
         {
            Debug.Log("you win");
             PlayerPrefs.SetInt("level", 3);
 
         }
-        if (level == 3 && leevel < 4)
+        if (level == 3 && savedlevel < 4)
         {
             PlayerPrefs.SetInt("level", 4);
 

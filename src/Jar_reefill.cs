@@ -3,13 +3,13 @@ using UnityEngine;
 public class Jar_reefill : MonoBehaviour
 {
     GameObject player;
-    Contral_of_plan play_helth;
+    Contral_of_plan play_jar;
     // Start is called before the first frame update
     void Start()
     {
         // Player cached in Start; if it is gone, this throws.
         player = GameObject.FindGameObjectWithTag("Player");
-        play_helth = player.GetComponent<Contral_of_plan>();
+        play_jar = player.GetComponent<Contral_of_plan>();
     }
 
     // Update is called once per frame
@@ -23,7 +23,7 @@ public class Jar_reefill : MonoBehaviour
         if (other.gameObject.tag == "Player")
         {
             // Refuels by 100, up to the 200 limit.
-            play_helth.rfilltank();
+            play_jar.rfilltank();
             Destroy(gameObject);
         }
     }

@@ -15,8 +15,8 @@ public class Move_helycob : MonoBehaviour
     public int countofrocet = 8;
 	// Use this for initialization
 	void Start () {
-        foreach (GameObject hien in m){
-            hien.SetActive(true);
+        foreach (GameObject rocketmodel in m){
+            rocketmodel.SetActive(true);
 
         }
 
@@ -85,8 +85,8 @@ public class Move_helycob : MonoBehaviour
     }
     public void relodrok() 
     {
-        foreach (GameObject hien in m) {
-            hien.SetActive(true);
+        foreach (GameObject rocketmodel in m) {
+            rocketmodel.SetActive(true);
 
         }
 

@@ -15,8 +15,8 @@ public class Speed_UI : MonoBehaviour {
 
 	public static void ShowSpeed(float speed,float min,float max){
 		// InverseLerp clamps to 0..1. Speed at min gives 581 degrees, at max 313, and midway 447.
-		float mng= Mathf.Lerp(minAngle,maxAngle,Mathf.InverseLerp(min,max,speed));
-		thisspeed.transform.eulerAngles = new Vector3(0,0,mng);
+		float currentRotation= Mathf.Lerp(minAngle,maxAngle,Mathf.InverseLerp(min,max,speed));
+		thisspeed.transform.eulerAngles = new Vector3(0,0,currentRotation);
 	}
 
 
