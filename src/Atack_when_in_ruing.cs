@@ -28,7 +28,7 @@ public class Atack_when_in_ruing : MonoBehaviour
         tracker.enabled = true;
         timebshots = starttimeshot;
 
-        player = GameObject.FindGameObjectWithTag("Player").gameObject;
+        player = GameObject.FindGameObjectWithTag("Player");
     }
 
     // Update is called once per frame

@@ -26,7 +26,7 @@ using UnityEngine;
     void Start()
         {
             timebshots = starttimeshot;
-            player = GameObject.FindGameObjectWithTag("Player").gameObject;
+            player = GameObject.FindGameObjectWithTag("Player");
         }
 
 

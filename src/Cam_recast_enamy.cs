@@ -42,7 +42,7 @@ public class Cam_recast_enamy : MonoBehaviour
         }
         rocket.text = number_of_rocket + " ";
         myImageComponent = g.GetComponent<Image>();
-        cam = Camera.main.GetComponent<Camera>();
+        cam = Camera.main;
         myImageComponent.sprite = spri[0];
         Debug.Log(" "+levelrecast);
     }

@@ -27,7 +27,7 @@ public class Decat_ename : MonoBehaviour
     void OnParticleCollision(GameObject other)
     {
 
-        if (other.gameObject.tag == "Playergun")
+        if (other.tag == "Playergun")
         {
             heltht(ParticleCollision);
         }

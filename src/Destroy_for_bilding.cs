@@ -12,7 +12,7 @@ public class Destroy_for_bilding : MonoBehaviour
     }
     void OnParticleCollision(GameObject other)
     {
-        if (other.gameObject.tag== "Player")
+        if (other.tag== "Player")
         {
             Debug.Log("oooooooooooooooooooooooooooooooooooooooooooooooo");
         }

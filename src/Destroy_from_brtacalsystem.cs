@@ -9,7 +9,7 @@ public class Destroy_from_brtacalsystem : MonoBehaviour
 
         // One Playergun hit is enough: a random effect from gif plus the des prefab, then the
         // object is removed.
-        if (other.gameObject.tag == "Playergun")
+        if (other.tag == "Playergun")
         {
             int gifindex = Random.Range(0, gif.Length);
             Instantiate(gif[gifindex], transform.position, Quaternion.Euler(0, 0, 90));

@@ -16,7 +16,7 @@ public class LevelManger : MonoBehaviour
         for (int i = levelat; i < level.Length; i++)
         {
             level[i].GetComponent<Image>().sprite = lock_image;
-            level[i].GetComponent<Button>().interactable = false;
+            level[i].interactable = false;
         }
 
     }

@@ -14,7 +14,7 @@ public class P_s_get_tag : MonoBehaviour
     {
 
 
-        if (other.gameObject.tag == "Player")
+        if (other.tag == "Player")
         {
             Debug.Log("oooooooooooooooooooooooooooooooooooooooooooooooo");
         }

@@ -21,9 +21,8 @@ public class Wall : MonoBehaviour
             // The Player object must carry Contral_of_plan.
             Contral_of_plan control = other.gameObject.GetComponent<Contral_of_plan>();
 
-            float helyspead = control.speed;
             // Above speed 12 the player object is destroyed; at 12 or below the plane just stops.
-            if (helyspead > 12)
+            if (control.speed > 12)
             {
                 Destroy(other.gameObject);
             }

@@ -61,7 +61,6 @@ namespace UnityEngine
         public bool activeSelf { get; private set; } = true;
         readonly Transform self;
         public Transform transform => Dead ? throw Missing() : self;
-        public GameObject gameObject => this;
 
         public GameObject(string name)
         {
