@@ -68,17 +68,10 @@ public class Getallenmy : MonoBehaviour
 
         if (enamy.Length == 0)
         {
-            // A single pass: youwin runs once, then the next build index loads.
-            for (int  i= 1; i < 2; i++)
-            {
-                youwin();
-                if (i ==1)
-                {
-                    thisscen = thisscen + 1;
-                    SceneManager.LoadScene(thisscen);
-                   
-                }
-            }
+            // youwin runs once, then the next build index loads.
+            youwin();
+            thisscen = thisscen + 1;
+            SceneManager.LoadScene(thisscen);
             
         }
     }
