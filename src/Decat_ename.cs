@@ -37,8 +37,7 @@ public class Decat_ename : MonoBehaviour
     {
         if (other.gameObject.tag == "missie_player")
         {
-            // Uses a fixed 5 rather than the TriggerEnter field.
-            heltht(5);
+            heltht(TriggerEnter);
         }
 
         
